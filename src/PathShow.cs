@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class PathShow : MonoBehaviour
+{
+    public Transform[] AllPaths;
+    public Color Cgizmoz;
+
+    void OnDrawGizmos()
+    {
+
+        // Index 0 is this transform. Lines join each later entry to the one before, starting with
+        // the first two children.
+        AllPaths = transform.GetComponentsInChildren<Transform>();
+        for (int i = 0; i < AllPaths.Length; i++)
+        {
+            if (i > 1 && AllPaths[i] != transform)
+            {
+                int previus = i - 1;
+                Gizmos.DrawLine(AllPaths[previus].position, AllPaths[i].position);
+            }
+        }
+    }
+}
