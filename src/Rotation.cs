@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Rotatiion : MonoBehaviour {
+public class Rotation : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
