@@ -43,7 +43,7 @@ public class JobTests : Play
         Assert.True(O("truckBox1").activeSelf);
         Assert.False(O("childBox").activeSelf);
         Assert.True(O("forklifter/arrow").GetComponent<TargetPod>().enabled);
-        for (int box = 2; box <= 5; box++) Do("enter forklifter parking1", "wait 1.6", "enter forklifter parking2", "wait 1.6");
+        DeliverBoxes(4);
         Assert.True(O("truckBox5").activeSelf);
         Assert.False(O("dummy").activeSelf);
         Assert.True(O("tractor").activeSelf);

@@ -36,10 +36,10 @@ public abstract class Play
     /// <summary>Opens level scene index and starts play from the mission dialog.</summary>
     protected static void Level(int index) => Do("load " + index, "send MainCamera Btn_Play");
 
-    /// <summary>Runs the forklift's five box loops, which hand over to the tractor.</summary>
-    protected static void DeliverBoxes()
+    /// <summary>Runs the forklift's box loops; the fifth hands over to the tractor.</summary>
+    protected static void DeliverBoxes(int boxes = 5)
     {
-        for (int box = 1; box <= 5; box++)
+        for (int box = 1; box <= boxes; box++)
             Do("enter forklifter parking1", "wait 1.6", "enter forklifter parking2", "wait 1.6");
     }
 }
