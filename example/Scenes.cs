@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 
@@ -26,7 +25,7 @@ public static class Scenes
         else Level(index);
     }
 
-    /// <summary>A new object named after owner's field, which is set to it (or to its T component).</summary>
+    /// <summary>A new object named after owner's field, which is set to it.</summary>
     static GameObject Put(Component owner, string field, GameObject parent = null, bool active = true)
     {
         var o = new GameObject(field);
@@ -36,12 +35,23 @@ public static class Scenes
         return o;
     }
 
+    /// <summary>As Put, with owner's field set to the new object's T component.</summary>
     static T Put<T>(Component owner, string field) where T : Component, new()
     {
         var o = new GameObject(field);
         var component = o.GetComponent<T>() ?? o.AddComponent<T>();
         owner.GetType().GetField(field).SetValue(owner, component);
         return component;
+    }
+
+    /// <summary>A live vehicle: tagged Player, with a Rigidbody, a collider, and Rotation off until Play.</summary>
+    static GameObject Vehicle(GameObject vehicle)
+    {
+        vehicle.tag = "Player";
+        vehicle.AddComponent<Rigidbody>();
+        vehicle.AddComponent<BoxCollider>();
+        vehicle.AddComponent<Rotation>().enabled = false;
+        return vehicle;
     }
 
     static GameObject Camera(Vector3 position)
@@ -106,11 +116,7 @@ public static class Scenes
         dialogs.comp = new AudioClip { name = "comp" };
 
         // The forklift is live first; the tractor stands as a dummy until the fifth box is on the truck.
-        var forklift = Put(null, "forklifter");
-        forklift.tag = "Player";
-        forklift.AddComponent<Rigidbody>();
-        forklift.AddComponent<BoxCollider>();
-        forklift.AddComponent<Rotation>().enabled = false;
+        var forklift = Vehicle(Put(null, "forklifter"));
         var lift = forklift.AddComponent<ForkLifterTargetDetection>();
         lift.forklifter = forklift;
         for (int n = 1; n <= 5; n++)
@@ -138,11 +144,8 @@ public static class Scenes
         toParking2.enabled = false;
         follow.target = Put(null, "forkliftView", forklift).transform;
 
-        var tractor = Put(lift, "tractor", active: false);
-        tractor.tag = "Player";
-        tractor.AddComponent<Rigidbody>().isKinematic = true;
-        tractor.AddComponent<BoxCollider>();
-        tractor.AddComponent<Rotation>().enabled = false;
+        var tractor = Vehicle(Put(lift, "tractor", active: false));
+        tractor.GetComponent<Rigidbody>().isKinematic = true;
         foreach (var part in new[] { "body", "tyres", "arrow", "backpart", "character", "plough", "harvester" }) Put(dialogs, part, tractor);
         dialogs.body.AddComponent<Renderer>();
         dialogs.harvester.AddComponent<Animation>().enabled = false;

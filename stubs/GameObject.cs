@@ -16,14 +16,14 @@ namespace UnityEngine
         public GameObject(string name)
         {
             this.name = name;
-            AddComponent<Transform>();
+            transform = AddComponent<Transform>();
             Engine.objects.Add(this);
         }
 
         public bool activeSelf { get; private set; } = true;
         /// <summary>An inactive parent hides its children too.</summary>
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public Transform transform => GetComponent<Transform>();
+        public Transform transform { get; }
         public Renderer renderer => GetComponent<Renderer>();
 
         public void SetActive(bool value) { activeSelf = value; }
