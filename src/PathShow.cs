@@ -7,6 +7,7 @@ public class PathShow : MonoBehaviour
 
     void OnDrawGizmos()
     {
+        Gizmos.color = Cgizmoz;
 
         // Index 0 is this transform. Lines join each later entry to the one before, starting with
         // the first two children.

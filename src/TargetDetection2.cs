@@ -44,8 +44,7 @@ total = 57;
 
 /// <summary>
 /// Once count is exactly 57, both parking colliders are enabled again on every frame, which does no
-/// further harm. If count skips past 57 without ever equalling it, for example through indicators
-/// 58 or 59, this never fires.
+/// further harm. Each of indicators 1 to 57 counts once, so count stops at 57.
 /// </summary>
 void Update () {
 
@@ -63,6 +62,7 @@ void Update () {
 /// could fire several of them if the same object were assigned to more than one field.
 /// </summary>
 void OnTriggerEnter (Collider col){
+int counted = count;
 print("Application loaded level is: " + Application.loadedLevel);
 print ("Touching: " + col.collider.name);
 // The shift has to happen before the side check below, because that check tests the object touched
@@ -155,8 +155,8 @@ trail1.SetActive(true); plant1.SetActive(false);
 // Example: with count at 0, the first strip lights ploughBar[0] and leaves count at 1. Reversing
 // the two lines would skip segment 0 and need one more array entry.
 ploughBar[count].SetActive(true);
-// Every entry into this trigger increments count, including repeat entries before the edge has
-// disabled the collider. Driving back and forth over one indicator therefore counts it each time.
+// Only the first entry into this trigger counts, because a counted indicator is switched off at
+// the end of this method.
 count ++;
 }
 
@@ -906,20 +906,19 @@ count ++;
 }
 
 // Strips 58 and 59 only swap trail and plant, and they do so on every level, with no level check.
-// They advance count without lighting a bar segment. Passing through either of them shifts the
-// index that later strips use into ploughBar, and adds to the 57 that Update waits for.
+// They have no bar segment and do not advance count, so the 57 that Update waits for are strips 1 to 57.
 if(col.collider.gameObject == indicator58){
 // Because there is no level check here, this swap also happens on levels 3 to 8.
 trail58.SetActive(true); plant58.SetActive(false);
-count ++;
 }
 // Strip 59 behaves the same as strip 58. Its indicator has no matching patch, so the side-edge
 // logic never disables it.
 if(col.collider.gameObject == indicator59){
 trail59.SetActive(true); plant59.SetActive(false);
-count ++;
 }
 
+// A strip counted just now switches its indicator off, so driving back over it cannot count it again.
+if(count != counted){col.collider.enabled = false;}
 
 }
 }

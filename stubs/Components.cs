@@ -108,6 +108,7 @@ namespace UnityEngine
 
     public static class Gizmos
     {
+        public static Color color;
         public static void DrawLine(Vector3 from, Vector3 to) => Console.WriteLine("gizmo: line " + from + " to " + to);
     }
 }

@@ -61,6 +61,9 @@ public class JobTests : Play
         Assert.Equal("texture", O("patch12").renderer.material.mainTexture.name);
         Assert.True(O("ploughBar1").activeSelf);
         Assert.Equal(1, TargetDetection2.count);
+        Do("enter tractor indicator12");
+        Assert.False(O("ploughBar2").activeSelf);
+        Assert.Equal(1, TargetDetection2.count);
     }
 
     [Fact]

@@ -119,20 +119,19 @@ public class RuleTests : Play
         Do("enter tractor patch12", "enter tractor leftSide");
         Assert.False(O("indicator12").GetComponent<BoxCollider>().enabled);
         Assert.True(O("indicator11").GetComponent<BoxCollider>().enabled);
-        Do("enter tractor indicator12", "enter tractor indicator11", "enter tractor rightSide");
+        Do("enter tractor indicator12", "enter tractor rightSide", "enter tractor indicator11");
         Assert.Equal(1, TargetDetection2.count);
-        Assert.True(O("indicator11").GetComponent<BoxCollider>().enabled);
     }
 
     [Fact]
-    public void Strips58And59CountWithoutABarAndTheParkingOpensAt57()
+    public void Strips58And59DoNotCountAndTheParkingOpensAt57()
     {
         Level(3);
         DeliverBoxes();
         Do("enter tractor indicator58", "enter tractor indicator59");
         Assert.True(O("trail58").activeSelf && O("trail59").activeSelf);
         Assert.False(O("plant58").activeSelf || O("plant59").activeSelf);
-        Assert.Equal(2, TargetDetection2.count);
+        Assert.Equal(0, TargetDetection2.count);
         Assert.False(O("ploughBar1").activeSelf);
 
         Level(3);
