@@ -107,7 +107,7 @@ public class GameDialogs : MonoBehaviour
     {
 		MoPubAds.showBanner();
 		if( controls.activeSelf == true ){
-			controls.SetActive( false );;
+			controls.SetActive( false );
 			TimeController.isGamePaused = true;
 			Time.timeScale = 0f;
 			GameObject.FindWithTag ("Player").GetComponent<Rotation> ().enabled = false;

@@ -16,8 +16,7 @@ public class PathShow : MonoBehaviour
         {
             if (i > 1 && AllPaths[i] != transform)
             {
-                int previus = i - 1;
-                Gizmos.DrawLine(AllPaths[previus].position, AllPaths[i].position);
+                Gizmos.DrawLine(AllPaths[i - 1].position, AllPaths[i].position);
             }
         }
     }
