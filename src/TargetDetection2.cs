@@ -27,8 +27,8 @@ public GameObject[] ploughBar;
 /// </summary>
 public static int count;
 /// <summary>
-/// This holds the same 57 that Update compares against, but Update uses a literal rather than this
-/// field. Changing only one of them leaves the two out of step.
+/// The number of counted strips that Update waits for before it opens the parking. Start sets it
+/// back to 57.
 /// </summary>
 public static int total = 57;
 
@@ -43,12 +43,12 @@ total = 57;
 }
 
 /// <summary>
-/// Once count is exactly 57, both parking colliders are enabled again on every frame, which does no
+/// Once count equals total, both parking colliders are enabled again on every frame, which does no
 /// further harm. Each of indicators 1 to 57 counts once, so count stops at 57.
 /// </summary>
 void Update () {
 
-	if(count == 57){
+	if(count == total){
 		parking.GetComponent<BoxCollider>().enabled = true;
         parkingRef.GetComponent<BoxCollider>().enabled = true;
 
