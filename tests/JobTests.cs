@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test for each job of shared/jobs.md, played as a player would.</summary>
+/// <summary>One short test for each job of the game, played as a player would.</summary>
 public class JobTests : Play
 {
     [Fact]
-    public void Job01_FreshInstallUnlocksTheFirstLevelOnly()
+    public void FreshInstallUnlocksTheFirstLevelOnly()
     {
         PlayerPrefs.SetInt("LevelOpen", 0);
         Do("load 2");
@@ -17,7 +17,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job02_ClickingAnUnlockedLevelLoadsItsScene()
+    public void ClickingAnUnlockedLevelLoadsItsScene()
     {
         PlayerPrefs.SetInt("LevelOpen", 3);
         Do("load 2", "click level3");
@@ -28,7 +28,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job03_FiveBoxLoopsFillTheTruckAndHandOverToTheTractor()
+    public void FiveBoxLoopsFillTheTruckAndHandOverToTheTractor()
     {
         Level(3);
         Do("enter forklifter parking1");
@@ -53,7 +53,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job04_AnIndicatorMarksItsStripAndLightsTheNextBarSegment()
+    public void AnIndicatorMarksItsStripAndLightsTheNextBarSegment()
     {
         Level(3);
         DeliverBoxes();
@@ -67,7 +67,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job05_LevelStartPicksTheSavedBodyTextureAndResets()
+    public void LevelStartPicksTheSavedBodyTextureAndResets()
     {
         PlayerPrefs.SetInt("index", 1);
         GameDialogs.count = 2;
@@ -80,7 +80,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job06_PlayFromTheMissionDialogStartsTheLevel()
+    public void PlayFromTheMissionDialogStartsTheLevel()
     {
         Level(3);
         Assert.False(O("mission").activeSelf);
@@ -92,7 +92,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job07_PauseAndResumeUndoEachOther()
+    public void PauseAndResumeUndoEachOther()
     {
         Level(3);
         Do("send MainCamera Dia_Paused");
@@ -112,7 +112,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job08_SuccessPaysThePointsAndUnlocksTheNextLevel()
+    public void SuccessPaysThePointsAndUnlocksTheNextLevel()
     {
         PlayerPrefs.SetInt("points", 0);
         PlayerPrefs.SetInt("LevelOpen", 1);
@@ -127,7 +127,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job09_FailedGameOverAndTimeUpEachShowTheirDialog()
+    public void FailedGameOverAndTimeUpEachShowTheirDialog()
     {
         foreach (var (message, dialog) in new[] { ("Dia_Failed", "failed"), ("Dia_GameOver", "gameover"), ("Dia_TimesUp", "timesup") })
         {
@@ -146,7 +146,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job10_SceneButtonsLoadMainSameAndNextScene()
+    public void SceneButtonsLoadMainSameAndNextScene()
     {
         Do("load 5", "send MainCamera Btn_Restart");
         Assert.Equal(5, Application.loadedLevel);
@@ -158,7 +158,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job11_PloughTiltsAndRaisesDust()
+    public void PloughTiltsAndRaisesDust()
     {
         Level(4);
         DeliverBoxes();
@@ -171,7 +171,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job12_HarvestStartsTheHarvesterOnce()
+    public void HarvestStartsTheHarvesterOnce()
     {
         Level(9);
         DeliverBoxes();
@@ -185,7 +185,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job13_InnerViewTogglesTheCabViewAndBack()
+    public void InnerViewTogglesTheCabViewAndBack()
     {
         Level(3);
         DeliverBoxes();
@@ -201,7 +201,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job14_CameraAnglesCycleAndWrap()
+    public void CameraAnglesCycleAndWrap()
     {
         Level(3);
         foreach (var target in new[] { "target3", "target4", "target5", "target1", "target3" })
@@ -213,7 +213,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job15_HitCheckerIsTrueOnlyForTheButtonUnderThePointer()
+    public void HitCheckerIsTrueOnlyForTheButtonUnderThePointer()
     {
         Do("load 2");
         Input.mousePosition = O("backBtn").transform.position;
@@ -225,7 +225,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job16_PathShowJoinsEachWaypointToTheOneBefore()
+    public void PathShowJoinsEachWaypointToTheOneBefore()
     {
         Do("load 3", "send path OnDrawGizmos");
         Assert.Contains("gizmo: line (5, 0, 0) to (10, 0, 0)", Out);
@@ -234,7 +234,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job17_RotationSpinsEighteenDegreesASecond()
+    public void RotationSpinsEighteenDegreesASecond()
     {
         Do("load 1");
         float before = O("vehicle").transform.rotation.eulerAngles.y;
@@ -246,7 +246,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job18_MainMenuPlayChangesNothing()
+    public void MainMenuPlayChangesNothing()
     {
         Do("load 0", "send playButton Btn_Play");
         Assert.Equal(0, Application.loadedLevel);
